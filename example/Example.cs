@@ -1,5 +1,5 @@
 #:project ../src/GSDKUnityLib.csproj
-// Plays the host: sets the platform named on the command line, then asks the library if it is Windows.
+// Plays the host: sets the platform named on the command line, then asks if it is Windows.
 using GSDKUnityLib;
 using UnityEngine;
 

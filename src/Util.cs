@@ -16,7 +16,8 @@ namespace GSDKUnityLib
         {
             if (Application.platform == RuntimePlatform.Android)
             {
-                AndroidJavaClass cls = new AndroidJavaClass(className);
+                AndroidJavaClass cls = null;
+                try { cls = new AndroidJavaClass(className); } catch { }
                 if (cls == null)
                     return new object[] { false, string.Format("Java class not found:{0}", className) };
                 // A null argument list is replaced with an empty array so the method is called
@@ -40,7 +41,8 @@ namespace GSDKUnityLib
         {
             if(Application.platform == RuntimePlatform.Android)
             {
-                AndroidJavaClass cls = new AndroidJavaClass(className);
+                AndroidJavaClass cls = null;
+                try { cls = new AndroidJavaClass(className); } catch { }
                 if (cls == null)
                     return new object[] { false, string.Format("Java class not found:{0}", className) };
                 if (args == null)

@@ -1,8 +1,6 @@
 // Stand-in for the Unity engine, which does not run here: only the members that src/Util.cs calls.
-// There is no Java VM: AndroidJavaClass finds the class as a .NET type and calls its public static
-// method by reflection.
+// With no Java VM, AndroidJavaClass calls public static .NET methods by reflection.
 using System;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -25,7 +23,7 @@ namespace UnityEngine
 
         public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
         {
-            return (ReturnType)type.GetMethod(methodName, args.Select(a => a.GetType()).ToArray()).Invoke(null, args);
+            return (ReturnType)type.GetMethod(methodName, Type.GetTypeArray(args)).Invoke(null, args);
         }
 
         public void CallStatic(string methodName, params object[] args)

@@ -16,6 +16,7 @@ public class UtilTests
         object[] noArgs = Util.TryCallStaticJavaMethod<Guid>("System.Guid", "NewGuid", null);
         Assert.Equal(true, noArgs[0]);
         Assert.NotEqual(Guid.Empty, noArgs[1]);
+        Assert.Equal("Java class not found:X", Util.TryCallStaticJavaMethod<int>("X", "M", null)[1]);
 
         Application.platform = RuntimePlatform.LinuxPlayer;
         Assert.Equal(new object[] { false, OffAndroid }, Util.TryCallStaticJavaMethod<int>("System.Math", "Max", new object[] { 3, 7 }));
@@ -32,6 +33,7 @@ public class UtilTests
         Assert.Equal(new object[] { true }, Util.TryCallStaticJavaMethod("System.Environment", "SetEnvironmentVariable", new object[] { "GSDK_TEST", "on" }));
         Assert.Equal("on", Environment.GetEnvironmentVariable("GSDK_TEST"));
         Assert.Equal(new object[] { true }, Util.TryCallStaticJavaMethod("System.GC", "Collect", null));
+        Assert.Equal("Java class not found:X", Util.TryCallStaticJavaMethod("X", "M", null)[1]);
     }
 
     [Fact]
